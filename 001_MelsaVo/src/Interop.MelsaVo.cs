@@ -57,12 +57,40 @@ namespace MelsaVo {
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pContainer));
 		}
 		
+		~IVFVideoInfoXEvents_EventProvider() {
+			this.Unadvise();
+		}
+		
 		public void Dispose() {
-			// Dispose calls Finalize directly and then suppresses finalization, so the cleanup
+			// Dispose runs the finalizer's cleanup and then suppresses finalization, so the cleanup
 			// runs once here and the garbage collector will not run it again later.
-			this.Finalize();
+			this.Unadvise();
 			System.GC.SuppressFinalize(((object)(this)));
 		}
+		
+		/// <summary>
+		/// Unadvises every sink helper advised on m_ConnectionPoint, once. Nothing is advised when
+		/// Init never ran.
+		/// </summary>
+		private void Unadvise() {
+			if ((m_ConnectionPoint == null)) {
+				return;
+			}
+			foreach (MelsaVo.IVFVideoInfoXEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
+				m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+			}
+			m_ConnectionPoint = null;
+		}
+	}
+	
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("c384fbdf-f14e-4e94-9dee-f9261ca518a8")]
+	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	public interface IVFVideoInfoXEvents {
+	}
+	
+	[System.Runtime.InteropServices.ComEventInterface(typeof(MelsaVo.IVFVideoInfoXEvents), typeof(MelsaVo.IVFVideoInfoXEvents_EventProvider))]
+	public interface IVFVideoInfoXEvents_Event {
 	}
 	
 	/// <summary>
@@ -73,6 +101,171 @@ namespace MelsaVo {
 	[System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
 	[System.Runtime.InteropServices.Guid("5AA027C1-FBC1-4179-AB51-2001B0700008")]
 	public interface IVFVideoInfoX {
+		/// <summary>
+		/// The properties come first, from DispId 1. FileName names the media file or the DVD's
+		/// IFO file that ReadInfo and ReadDVDInfo read.
+		/// </summary>
+		[System.Runtime.InteropServices.DispId(1)]
+		string FileName {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[param: System.Runtime.InteropServices.In()]
+			[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			set;
+		}
+		
+		[System.Runtime.InteropServices.DispId(2)]
+		string Video_Codec {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(3)]
+		string Video_Duration {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(4)]
+		int Video_Width {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(5)]
+		int Video_Height {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(6)]
+		string Video_FourCC {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(7)]
+		string Video_AspectRatioStr {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(8)]
+		double Video_FrameRate {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(9)]
+		int Video_Bitrate {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(10)]
+		int Video_FramesCount {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(11)]
+		int DVD_Disc_NumOfTitles {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(12)]
+		byte DVD_Title_TotalTime_bHours {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(13)]
+		byte DVD_Title_TotalTime_bMinutes {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(14)]
+		byte DVD_Title_TotalTime_bSeconds {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(15)]
+		string DVD_Title_MainAttributes_VideoAttributes_Compression {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(16)]
+		int DVD_Title_MainAttributes_VideoAttributes_SourceResolutionX {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(17)]
+		int DVD_Title_MainAttributes_VideoAttributes_SourceResolutionY {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(18)]
+		int DVD_Title_MainAttributes_VideoAttributes_AspectX {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(19)]
+		int DVD_Title_MainAttributes_VideoAttributes_AspectY {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(20)]
+		int DVD_Title_MainAttributes_NumberOfAudioStreams {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(21)]
+		string DVD_Title_MainAttributes_AudioAttributes_AudioFormat {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(22)]
+		int DVD_Title_MainAttributes_AudioAttributes_NumberOfChannels {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(23)]
+		int DVD_Title_MainAttributes_AudioAttributes_Language {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(24)]
+		int DVD_Title_MainAttributes_NumberOfSubpictureStreams {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
+		[System.Runtime.InteropServices.DispId(25)]
+		int DVD_Title_MainAttributes_SubpictureAttributes_Language {
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
+		
 		/// <summary>
 		/// Each member is an InternalCall, so the runtime forwards it to the COM object and no
 		/// managed body exists. A failing HRESULT shows up as a COMException.
@@ -392,5 +585,9 @@ namespace MelsaVo {
 		ppVFWCompConfig = 4,
 		
 		ppVFWCompAbout = 5,
+		
+		ppConfig = 6,
+		
+		ppOutputPin = 7,
 	}
 }

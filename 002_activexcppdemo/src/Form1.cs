@@ -989,6 +989,7 @@ namespace activex_cpp_demo
 			{
 				cbAudio.Items.Clear();
 				cbSubtitles.Items.Clear();
+				axVFVideoInfoX1.DVD_Fill_Title_Info(lbTitles.SelectedIndex);
 				string s = axVFVideoInfoX1.DVD_Title_MainAttributes_VideoAttributes_Compression + " ";
 				s += axVFVideoInfoX1.DVD_Title_MainAttributes_VideoAttributes_SourceResolutionX + "x";
 				s += axVFVideoInfoX1.DVD_Title_MainAttributes_VideoAttributes_SourceResolutionY + " ";
