@@ -116,15 +116,16 @@ namespace Tests
                 Assert.True(form.btDS.Enabled);
 
                 string shown = null;
+                System.Action<Form> read = dialog => { shown = dialog.Text + "|" + dialog.Controls[0].Text; dialog.Close(); };
                 form.cbVideoCodec.SelectedItem = "mpeg4";
                 Assert.True(form.btVideo.Enabled);
-                Harness.WhenModal(dialog => { shown = dialog.Text + "|" + dialog.Controls[0].Text; dialog.Close(); });
+                Harness.WhenModal(read);
                 form.btVideo.PerformClick();
                 Assert.StartsWith("mpeg4|-data_partitioning <boolean>", shown);
 
                 form.cbDSFilters.SelectedItem = "acopy";
                 Assert.True(form.btDS.Enabled);
-                Harness.WhenModal(dialog => { shown = dialog.Text + "|" + dialog.Controls[0].Text; dialog.Close(); });
+                Harness.WhenModal(read);
                 form.btDS.PerformClick();
                 Assert.Equal("acopy|#0: default (audio)", shown);
             });
