@@ -306,12 +306,13 @@ namespace MelsaVo
         }
 
         /// <summary>
-        /// The names of the devices ffmpeg finds, one an indented line: "name [description]".
+        /// The names of the devices ffmpeg finds, a line each: "  name [description]", or
+        /// "* name [description]" for the default device.
         /// </summary>
         private static List<string> Devices(string arguments)
         {
             return Run("ffmpeg", "-hide_banner " + arguments).Split('\n')
-                .Where(line => line.StartsWith(" ")).Select(line => line.Trim().Split(' ')[0]).ToList();
+                .Where(line => line.StartsWith("  ") || line.StartsWith("* ")).Select(line => line.Substring(2).Trim().Split(' ')[0]).ToList();
         }
 
         public string List_AudioCodecs_GetItem(int i) { return lists[0][i]; }
@@ -344,7 +345,8 @@ namespace MelsaVo
 
         /// <summary>
         /// A property page's text from "ffmpeg -h encoder=NAME" or "-h filter=NAME": ppConfig the
-        /// options under the AVOptions: line, ppOutputPin a filter's output pads; "" for none.
+        /// options under the AVOptions: line up to the first blank one, ppOutputPin a filter's
+        /// output pads; "" for none.
         /// </summary>
         private static string Page(string kind, string name, TxVF_Filter_PropertyPage PageType)
         {
@@ -356,7 +358,7 @@ namespace MelsaVo
             if (PageType == TxVF_Filter_PropertyPage.ppConfig)
             {
                 int options = lines.FindIndex(l => l.EndsWith("AVOptions:"));
-                return options < 0 ? "" : string.Join(Environment.NewLine, lines.Skip(options + 1)).Trim();
+                return options < 0 ? "" : string.Join(Environment.NewLine, lines.Skip(options + 1).TakeWhile(l => l != "")).Trim();
             }
             int outputs = lines.FindIndex(l => l.Trim() == "Outputs:");
             string pads = string.Join(Environment.NewLine, lines.Skip(outputs + 1).TakeWhile(l => l.StartsWith("      ")).Select(l => l.Trim()));

@@ -100,14 +100,18 @@ namespace Tests
         [Fact]
         public void FiltersAndDevicesListsWhatFfmpegHasAndShowsTheirPages()
         {
+            string home = System.Environment.GetEnvironmentVariable("HOME");
+            System.Environment.SetEnvironmentVariable("HOME", Harness.Make(
+                "echo 'pcm.!default { type null hint { show on description \"x\" } }' > .asoundrc\n" +
+                "echo 'pcm.second { type null hint { show on description \"y\" } }' >> .asoundrc\n"));
             Harness.Run(form =>
             {
                 form.tabControl1.SelectedTab = form.tabControlPage3;
                 Assert.Contains("mpeg4", form.cbVideoCodec.Items.Cast<string>());
                 Assert.Contains("aac", form.cbAudioCodec.Items.Cast<string>());
                 Assert.Contains("scale", form.cbDSFilters.Items.Cast<string>());
-                Assert.Contains("null", form.cbAudioInput.Items.Cast<string>());
-                Assert.Contains("null", form.cbSpkr.Items.Cast<string>());
+                Assert.Equal(new[] { "null", "default", "second" }, form.cbAudioInput.Items.Cast<string>());
+                Assert.Equal(new[] { "null", "default", "second" }, form.cbSpkr.Items.Cast<string>());
                 form.cbVideoCodec.SelectedItem = "bmp";
                 Assert.False(form.btVideo.Enabled);
                 form.cbDSFilters.SelectedItem = "anullsink";
@@ -128,7 +132,19 @@ namespace Tests
                 Harness.WhenModal(read);
                 form.btDS.PerformClick();
                 Assert.Equal("acopy|#0: default (audio)", shown);
+
+                form.cbDSFilters.SelectedItem = "hflip";
+                Harness.WhenModal(read);
+                form.btDS.PerformClick();
+                Assert.Equal("hflip|#0: default (video)", shown);
+
+                form.cbDSFilters.SelectedItem = "boxblur";
+                Harness.WhenModal(read);
+                form.btDS.PerformClick();
+                Assert.StartsWith("boxblur|luma_radius", shown);
+                Assert.StartsWith("ap ", shown.Split('\n').Last().Trim());
             });
+            System.Environment.SetEnvironmentVariable("HOME", home);
         }
     }
 }
