@@ -344,9 +344,9 @@ namespace MelsaVo
         public int List_TVTuners_GetCount() { return lists[6].Count; }
 
         /// <summary>
-        /// A property page's text from "ffmpeg -h encoder=NAME" or "-h filter=NAME": ppConfig the
-        /// options under the AVOptions: line up to the first blank one, ppOutputPin a filter's
-        /// output pads; "" for none.
+        /// A property page's text from "ffmpeg -h encoder=NAME" or "-h filter=NAME": ppConfig every
+        /// options block from the first AVOptions: line on, less the timeline note, ppOutputPin a
+        /// filter's output pads; "" for none.
         /// </summary>
         private static string Page(string kind, string name, TxVF_Filter_PropertyPage PageType)
         {
@@ -358,7 +358,7 @@ namespace MelsaVo
             if (PageType == TxVF_Filter_PropertyPage.ppConfig)
             {
                 int options = lines.FindIndex(l => l.EndsWith("AVOptions:"));
-                return options < 0 ? "" : string.Join(Environment.NewLine, lines.Skip(options + 1).TakeWhile(l => l != "")).Trim();
+                return options < 0 ? "" : string.Join(Environment.NewLine, lines.Skip(options + 1).Where(l => !l.StartsWith("This filter has support for timeline"))).Trim();
             }
             int outputs = lines.FindIndex(l => l.Trim() == "Outputs:");
             string pads = string.Join(Environment.NewLine, lines.Skip(outputs + 1).TakeWhile(l => l.StartsWith("      ")).Select(l => l.Trim()));

@@ -143,6 +143,11 @@ namespace Tests
                 form.btDS.PerformClick();
                 Assert.StartsWith("boxblur|luma_radius", shown);
                 Assert.StartsWith("ap ", shown.Split('\n').Last().Trim());
+
+                form.cbDSFilters.SelectedItem = "alphamerge";
+                Harness.WhenModal(read);
+                form.btDS.PerformClick();
+                Assert.StartsWith("alphamerge|framesync AVOptions:", shown);
             });
             System.Environment.SetEnvironmentVariable("HOME", home);
         }
