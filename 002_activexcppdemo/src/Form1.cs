@@ -883,7 +883,8 @@ namespace activex_cpp_demo
 			{
 				// The file name is given to the component before ReadInfo, and every
 				// Video_/Audio_/Text_ value below is read only after ReadInfo.
-				if ((OpenFileDialog1.OpenFile() != null))
+				using (System.IO.Stream stream = OpenFileDialog1.OpenFile())
+				if ((stream != null))
 				{
 					edFilename.Text = OpenFileDialog1.FileName;
 					axVFVideoInfoX1.FileName = OpenFileDialog1.FileName;
@@ -946,7 +947,8 @@ namespace activex_cpp_demo
 		{
 			if ((OpenFileDialog2.ShowDialog() == System.Windows.Forms.DialogResult.OK))
 			{
-				if ((OpenFileDialog2.OpenFile() != null))
+				using (System.IO.Stream stream = OpenFileDialog2.OpenFile())
+				if ((stream != null))
 				{
 					// ReadDVDInfo reads the IFO file named by FileName, which is also what
 					// ReadInfo uses, so the two tabs share that property.
